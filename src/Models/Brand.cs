@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MyJQuery.Models
+{
+    public class Brand
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+
+        public List<Product> Products 
+        { 
+            get
+            {
+                // Rebuilt on every read; callers get a new list each time.
+                List<Product> _Products = 
+                            (from pb in DataRepository.productBrands
+                             where pb.BrandId == this.Id
+                             join p in DataRepository.products on pb.ProductId equals p.Id
+                             select p).ToList();
+               
+               return _Products;
+            }
+
+        }
+
+        private List<SubCategory> _Categories = null;
+        public List<SubCategory> Categories
+        {
+            get
+            {
+                // Computed on first read and kept for the life of this Brand, so later changes to
+                // the repository lists are not reflected here.
+                if (_Categories == null)
+                {
+                    List<SubCategory> __Categories =
+                        (from pb in DataRepository.productBrands
+                        where pb.BrandId == this.Id
+                        join p in DataRepository.products on pb.ProductId equals p.Id
+                        join s in DataRepository.subCategories on p.SubCategoryId equals s.Id
+                        select s).Distinct().ToList();
+
+                    _Categories = __Categories;
+                }
+
+                return _Categories;
+            }
+        }
+        public bool ContainsSubCategory(int Id)
+        {
+            bool contains = Categories.Select(c => c.Id).Contains(Id);
+            return contains;
+        }
+
+        public static Brand GetById(int Id)
+        {
+            // Single throws when no brand or more than one brand has this Id.
+            return DataRepository.brands.Single(b => b.Id == Id);
+        }
+    }
+}
