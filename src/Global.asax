@@ -1,0 +1,1 @@
+<%@ Application Inherits="MyJQuery.MvcApplication" Language="C#" %>
