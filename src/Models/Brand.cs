@@ -13,13 +13,10 @@ namespace MyJQuery.Models
             get
             {
                 // Rebuilt on every read; callers get a new list each time.
-                List<Product> _Products = 
-                            (from pb in DataRepository.productBrands
-                             where pb.BrandId == this.Id
-                             join p in DataRepository.products on pb.ProductId equals p.Id
-                             select p).ToList();
-               
-               return _Products;
+                return (from pb in DataRepository.productBrands
+                        where pb.BrandId == this.Id
+                        join p in DataRepository.products on pb.ProductId equals p.Id
+                        select p).ToList();
             }
 
         }
@@ -33,14 +30,12 @@ namespace MyJQuery.Models
                 // the repository lists are not reflected here.
                 if (_Categories == null)
                 {
-                    List<SubCategory> __Categories =
+                    _Categories =
                         (from pb in DataRepository.productBrands
                         where pb.BrandId == this.Id
                         join p in DataRepository.products on pb.ProductId equals p.Id
                         join s in DataRepository.subCategories on p.SubCategoryId equals s.Id
                         select s).Distinct().ToList();
-
-                    _Categories = __Categories;
                 }
 
                 return _Categories;
@@ -48,8 +43,7 @@ namespace MyJQuery.Models
         }
         public bool ContainsSubCategory(int Id)
         {
-            bool contains = Categories.Select(c => c.Id).Contains(Id);
-            return contains;
+            return Categories.Select(c => c.Id).Contains(Id);
         }
 
         public static Brand GetById(int Id)
